@@ -23,6 +23,19 @@ namespace GeneXus.Programs
 			this.context = context;
 			IsMain = false;
 		}
+		public static int Main( string[] args )
+		{
+			try
+			{
+				new aprocedure1( ).execute( );
+				return 0;
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog( "Design", e);
+				return 1;
+			}
+		}
 		public void release( )
 		{
 		}
