@@ -9,6 +9,6 @@ while ( true )
 {
 	HttpListenerContext context = listener.GetContext( );
 	var form = HttpUtility.ParseQueryString( new StreamReader( context.Request.InputStream ).ReadToEnd( ) );
-	Console.WriteLine( $"Branch {form["SUCURSALDGICOD"]} of RUT {form["RUT"]}: {form["SUCURSALFECHAINI"]} to {form["SUCURSALFECHAFIN"]}" );
+	Console.WriteLine( $"SUCURSALDGICOD {form["SUCURSALDGICOD"]}, RUT {form["RUT"]}: {form["SUCURSALFECHAINI"]} to {form["SUCURSALFECHAFIN"]}" );
 	context.Response.Close( );
 }
