@@ -1,4 +1,4 @@
-// Stands in for the web app's aWPAltaSucursal.aspx: prints each branch posted.
+// Stands in for the web app's aWPAltaSucursal.aspx.
 using System.Net;
 using System.Web;
 HttpListener listener = new HttpListener( );
